@@ -1,0 +1,122 @@
+using System.Runtime.Serialization;
+
+namespace Fdt.Dtm.Cip
+{
+    /// <summary>
+    /// Modbus identification where each field carries either a value or regular expressions for
+    /// matching.
+    /// </summary>
+    [DataContract]
+    public class ModbusDeviceIdentInfo : FdtDatatype<ModbusDeviceIdentInfo>
+    {
+        private DeviceIdentValue<string> vendorName;
+        private DeviceIdentValue<string> productCode;
+        private DeviceIdentValue<string> majorMinorRevision;
+        private DeviceIdentValue<string> vendorUrl;
+        private DeviceIdentValue<string> productName;
+        private DeviceIdentValue<string> modelName;
+        private DeviceIdentValue<string> userAppName;
+
+        [DataMember(IsRequired = true)]
+        public DeviceIdentValue<string> VendorName
+        {
+            get { return vendorName; }
+            set { vendorName = value; }
+        }
+
+        [DataMember(IsRequired = true)]
+        public DeviceIdentValue<string> ProductCode
+        {
+            get { return productCode; }
+            set { productCode = value; }
+        }
+
+        [DataMember(IsRequired = true)]
+        public DeviceIdentValue<string> MajorMinorRevision
+        {
+            get { return majorMinorRevision; }
+            set { majorMinorRevision = value; }
+        }
+
+        [DataMember(IsRequired = false)]
+        public DeviceIdentValue<string> VendorUrl
+        {
+            get { return vendorUrl; }
+            set { vendorUrl = value; }
+        }
+
+        [DataMember(IsRequired = false)]
+        public DeviceIdentValue<string> ProductName
+        {
+            get { return productName; }
+            set { productName = value; }
+        }
+
+        [DataMember(IsRequired = false)]
+        public DeviceIdentValue<string> ModelName
+        {
+            get { return modelName; }
+            set { modelName = value; }
+        }
+
+        [DataMember(IsRequired = false)]
+        public DeviceIdentValue<string> UserAppName
+        {
+            get { return userAppName; }
+            set { userAppName = value; }
+        }
+
+        public ModbusDeviceIdentInfo(DeviceIdentValue<string> vendorName, DeviceIdentValue<string> productCode,
+            DeviceIdentValue<string> majorMinorVersion)
+        {
+            this.VendorName = vendorName;
+            this.ProductCode = productCode;
+            this.MajorMinorRevision = majorMinorVersion;
+        }
+
+        /// <summary>
+        /// Appends seven entries, in a fixed order, labelled with a "Modbus" prefix. The four
+        /// optional fields are converted as well, so all seven must be set before calling.
+        /// </summary>
+        public void TransformProtocolSpecificProperties(FdtList<DeviceIdentValue<string>> list)
+        {
+            list.Add(TransformSingleValue<string>(
+                "Modbus Vendor Name",
+                VendorName));
+            list.Add(TransformSingleValue<string>(
+                "Modbus Product Code",
+                ProductCode));
+            list.Add(TransformSingleValue<string>(
+                "Modbus Major Minor Revision",
+                MajorMinorRevision));
+            list.Add(TransformSingleValue<string>(
+                "Modbus Vendor Url",
+                VendorUrl));
+            list.Add(TransformSingleValue<string>(
+                "Modbus Product Name",
+                ProductName));
+            list.Add(TransformSingleValue<string>(
+                "Modbus Model Name",
+                ModelName));
+            list.Add(TransformSingleValue<string>(
+                "Modbus User Application Name",
+                UserAppName));
+        }
+
+        /// <summary>
+        /// Regular expressions take precedence over the plain value; only when they are null is
+        /// Value converted to a string.
+        /// </summary>
+        private static DeviceIdentValue<string> TransformSingleValue<T>(string name, DeviceIdentValue<T> deviceIdentValue)
+        {
+            return deviceIdentValue.RegularExpressions != null ?
+                new DeviceIdentValue<string>(name, deviceIdentValue.RegularExpressions) :
+                new DeviceIdentValue<string>(name, deviceIdentValue.Value.ToString());
+        }
+
+        public override void Verify()
+        {
+            base.Verify();
+        }
+    }
+}
