@@ -78,6 +78,23 @@ namespace Fdt.Cip.Tests
         }
 
         [Fact]
+        public void BufferFormat_BuiltFromAssemblyMembers_KeepsBothMembersThroughARoundTrip()
+        {
+            var members = new AssemblyMemberDefinitions { AssemblyMembers = new FdtList<AssemblyMemberDefinition> {
+                new AssemblyMemberDefinition("1", "Temperature", new CipDatatypeInfo(CipDatatype.INT, 2)) { Scaling = new ScalingData(0, 10, 2, 1, 3) },
+                new AssemblyMemberDefinition("2", "Status", new CipDatatypeInfo(CipDatatype.BYTE, 1)) } };
+            var connection = Plain("1");
+            connection.T2OConnectionParameters = Params(new BufferFormat(members));
+            connection.T2OConnectionParameters.Verify();
+
+            var read = Xml.RoundTrip(connection).T2OConnectionParameters.Format;
+
+            Assert.Null(read.ParamRef);
+            Assert.Equal(new[] { "Temperature:INT", "Status:BYTE" }, read.AssemRef.AssemblyMembers.Select(m => m.Tag + ":" + m.DataType.Datatype));
+            Assert.Equal((ushort?)3, read.AssemRef.AssemblyMembers[0].Scaling.Precision);
+        }
+
+        [Fact]
         public void SafetyDescription_SurvivesARoundTrip()
         {
             var connection = Plain("2");

@@ -10,7 +10,7 @@ namespace Fdt.Dtm.Network.Cip
     public class BufferFormat : FdtDatatype<BufferFormat>
     {
         /// <summary>
-        /// Both references are optional; a BufferFormat may end up with neither set.
+        /// Both references are optional; each constructor sets one of them.
         /// </summary>
         private ParameterReference _paramRef;
         private AssemblyMemberDefinitions _assemRef;
@@ -49,8 +49,9 @@ namespace Fdt.Dtm.Network.Cip
         /// constructor
         /// </summary>
         /// <param name="assemRef">assembly reference</param>
-        public BufferFormat(AssemblyMemberDefinition assemRef)
+        public BufferFormat(AssemblyMemberDefinitions assemRef)
         {
+            AssemRef = assemRef;
         }
 
         /// <summary>
