@@ -95,6 +95,16 @@ namespace Fdt.Cip.Tests
         }
 
         [Fact]
+        public void ConnectionSet_WithoutSafetyFormats_SurvivesARoundTrip_AndOneWithThemKeepsThem()
+        {
+            Assert.Null(Xml.RoundTrip(Node(Plain("1"))).SupportedConnections.SupportedSafetyFormats);
+
+            var node = Node(Plain("1"));
+            node.SupportedConnections.SupportedSafetyFormats = SupportedConnectionSet.SafetyFormat.BaseAndExtended;
+            Assert.Equal(SupportedConnectionSet.SafetyFormat.BaseAndExtended, Xml.RoundTrip(node).SupportedConnections.SupportedSafetyFormats);
+        }
+
+        [Fact]
         public void SafetyDescription_SurvivesARoundTrip()
         {
             var connection = Plain("2");

@@ -19,7 +19,7 @@ namespace Fdt.Dtm.Network.Cip
         /// reordering or removing entries changes which id maps to which reference.
         /// </summary>
         private uint[] mstrSafetyDefaultConnections;
-        private SafetyFormat mstrSupportedSafetyFormats;
+        private SafetyFormat? mstrSupportedSafetyFormats;
         #endregion
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Fdt.Dtm.Network.Cip
         }
 
         [ DataMemberAttribute( IsRequired = false ) ]
-        public SafetyFormat SupportedSafetyFormats
+        public SafetyFormat? SupportedSafetyFormats
         {
             get { return mstrSupportedSafetyFormats; }
             set { mstrSupportedSafetyFormats = value; }
