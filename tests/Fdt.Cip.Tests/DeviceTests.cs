@@ -36,6 +36,10 @@ namespace Fdt.Cip.Tests
                 "Modbus Product Code=A-1", "Modbus Major Minor Revision=1.2" },
                 ident.ProtocolSpecificProperties.Select(p => p.Name + "=" + p.Value));
 
+            modbus.ModelName = new DeviceIdentValue<string>("M", "X200");
+            var properties = Ident(new DeviceIdentValue<ushort?>("Vendor", 1), modbus).ProtocolSpecificProperties;
+            Assert.Equal(6, properties.Count);
+            Assert.Equal("X200", properties.Single(p => p.Name == "Modbus Model Name").Value);
         }
 
         [Fact]

@@ -75,8 +75,8 @@ namespace Fdt.Dtm.Cip
         }
 
         /// <summary>
-        /// Appends seven entries, in a fixed order, labelled with a "Modbus" prefix. The four
-        /// optional fields are converted as well, so all seven must be set before calling.
+        /// Appends up to seven entries, in a fixed order, labelled with a "Modbus" prefix. The three
+        /// required fields are always added; an optional field that is null is left out.
         /// </summary>
         public void TransformProtocolSpecificProperties(FdtList<DeviceIdentValue<string>> list)
         {
@@ -89,18 +89,22 @@ namespace Fdt.Dtm.Cip
             list.Add(TransformSingleValue<string>(
                 "Modbus Major Minor Revision",
                 MajorMinorRevision));
-            list.Add(TransformSingleValue<string>(
-                "Modbus Vendor Url",
-                VendorUrl));
-            list.Add(TransformSingleValue<string>(
-                "Modbus Product Name",
-                ProductName));
-            list.Add(TransformSingleValue<string>(
-                "Modbus Model Name",
-                ModelName));
-            list.Add(TransformSingleValue<string>(
-                "Modbus User Application Name",
-                UserAppName));
+            if (VendorUrl != null)
+                list.Add(TransformSingleValue<string>(
+                    "Modbus Vendor Url",
+                    VendorUrl));
+            if (ProductName != null)
+                list.Add(TransformSingleValue<string>(
+                    "Modbus Product Name",
+                    ProductName));
+            if (ModelName != null)
+                list.Add(TransformSingleValue<string>(
+                    "Modbus Model Name",
+                    ModelName));
+            if (UserAppName != null)
+                list.Add(TransformSingleValue<string>(
+                    "Modbus User Application Name",
+                    UserAppName));
         }
 
         /// <summary>
