@@ -29,7 +29,7 @@ namespace Fdt . Datatypes . Cip
         [ EnumMemberAttribute ]
         USINT = 0xC6,
         [ EnumMemberAttribute ]
-        FUINT = 0xC7,
+        UINT = 0xC7,
         [ EnumMemberAttribute ]
         UDINT = 0xC8,
         [ EnumMemberAttribute ]

@@ -1,6 +1,9 @@
 using Fdt.Datatypes;
 using Fdt.Datatypes.Cip;
 using Fdt.Dtm.IO.Cip;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml;
 using Xunit;
 
 namespace Fdt.Cip.Tests
@@ -13,7 +16,7 @@ namespace Fdt.Cip.Tests
             var expected = new (CipDatatype, IECDatatype)[] {
                 (CipDatatype.BOOL, IECDatatype.BOOL), (CipDatatype.SINT, IECDatatype.SINT), (CipDatatype.INT, IECDatatype.INT),
                 (CipDatatype.DINT, IECDatatype.DINT), (CipDatatype.LINT, IECDatatype.LINT), (CipDatatype.USINT, IECDatatype.USINT),
-                (CipDatatype.FUINT, IECDatatype.UINT), (CipDatatype.UDINT, IECDatatype.UDINT), (CipDatatype.ULINT, IECDatatype.ULINT),
+                (CipDatatype.UINT, IECDatatype.UINT), (CipDatatype.UDINT, IECDatatype.UDINT), (CipDatatype.ULINT, IECDatatype.ULINT),
                 (CipDatatype.REAL, IECDatatype.REAL), (CipDatatype.LREAL, IECDatatype.LREAL), (CipDatatype.STIME, IECDatatype.TIME),
                 (CipDatatype.DATE, IECDatatype.DATE), (CipDatatype.TIME_OF_DAY, IECDatatype.TIME_OF_DAY),
                 (CipDatatype.DATE_AND_TIME, IECDatatype.DATE_AND_TIME), (CipDatatype.STRING, IECDatatype.STRING),
@@ -39,6 +42,11 @@ namespace Fdt.Cip.Tests
             Assert.Equal((CipDatatype.USINT, 1u), (read.Datatype, read.ByteLength));
             Assert.NotNull(read.Enumerator);
             Assert.Null(Xml.RoundTrip(new CipDatatypeInfo(CipDatatype.INT, 2)).Enumerator);
+
+            var text = new StringWriter();
+            using (var writer = XmlWriter.Create(text))
+                new DataContractSerializer(typeof(CipDatatypeInfo)).WriteObject(writer, new CipDatatypeInfo(CipDatatype.UINT, 2));
+            Assert.Contains(">UINT<", text.ToString());
         }
     }
 }

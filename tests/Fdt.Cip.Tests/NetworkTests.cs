@@ -92,6 +92,7 @@ namespace Fdt.Cip.Tests
             Assert.Null(read.ParamRef);
             Assert.Equal(new[] { "Temperature:INT", "Status:BYTE" }, read.AssemRef.AssemblyMembers.Select(m => m.Tag + ":" + m.DataType.Datatype));
             Assert.Equal((ushort?)3, read.AssemRef.AssemblyMembers[0].Scaling.Precision);
+            Assert.Equal(new[] { "1", "2" }, read.AssemRef.AssemblyMembers.Select(m => m.AssemblyMemberId));
         }
 
         [Fact]
@@ -132,7 +133,7 @@ namespace Fdt.Cip.Tests
         }
 
         [Fact]
-        public void Verify_FailsOnAMissingRequiredMember_PublicOrPrivate()
+        public void Verify_FailsOnAMissingRequiredMember()
         {
             var node = Node(Plain("1"));
             node.ActiveConnections = null;

@@ -44,8 +44,8 @@ namespace Fdt.Dtm.IO.Cip
                 case CipDatatype.DINT: return IEC.IECDatatype.DINT;
                 case CipDatatype.LINT: return IEC.IECDatatype.LINT;
                 case CipDatatype.USINT: return IEC.IECDatatype.USINT;
-                // FUINT is returned as the IEC UINT.
-                case CipDatatype.FUINT: return IEC.IECDatatype.UINT;
+                // UINT is returned as the IEC UINT.
+                case CipDatatype.UINT: return IEC.IECDatatype.UINT;
                 case CipDatatype.UDINT: return IEC.IECDatatype.UDINT;
                 case CipDatatype.ULINT: return IEC.IECDatatype.ULINT;
                 case CipDatatype.REAL: return IEC.IECDatatype.REAL;

@@ -102,7 +102,7 @@ namespace Fdt.Dtm.Network.Cip
         /// <summary>Gets or sets the order is used to deliver the values.</summary>
         /// <remarks>The AssemblyMemberId pins down the position within the related assembly instance. It shall be used for accessing the member via Members(AssemblyMemberId)</remarks>
         [DataMember(IsRequired = true)]
-        private string AssemblyMemberId { get; set; }
+        public string AssemblyMemberId { get; set; }
 
         /// <summary>Gets or sets the unique tag.</summary>
         /// <remarks>The Tag is a free definable element name.</remarks>
@@ -160,8 +160,6 @@ namespace Fdt.Dtm.Network.Cip
         /// <param name="dataType"><see cref="DataType"/>.</param>
         public AssemblyMemberDefinition(string assemblyMemberId, string tag, CipDatatypeInfo dataType)
         {
-            // AssemblyMemberId is a private property but still a data member, so it is serialized.
-            // Outside the class it can only be set through this constructor.
             AssemblyMemberId = assemblyMemberId;
             Tag = tag;
             DataType = dataType;
