@@ -1,5 +1,6 @@
 using System;
 using System . Runtime . Serialization ;
+using Fdt . Cip ;
 using Fdt . Dtm . Network ;
 
 namespace Fdt . Dtm . Cip
@@ -144,12 +145,12 @@ namespace Fdt . Dtm . Cip
         /// </summary>
         protected override DeviceIdentValue<string> TransformManufacturerId ( )
         {
-            return TransformSingleValue<ushort?>( "Vendor ID", VendorID ); 
+            return TransformSingleValue<ushort?>( CipInfo . PropertyNameVendorId, VendorID ); 
         }
 
         protected override DeviceIdentValue<string> TransformDeviceTypeId ( )
         {
-            return TransformSingleValue<ushort?>( "Device Type", DeviceType ); 
+            return TransformSingleValue<ushort?>( CipInfo . PropertyNameDeviceType, DeviceType ); 
         }
 
         /// <summary>
@@ -158,12 +159,12 @@ namespace Fdt . Dtm . Cip
         /// </summary>
         protected override DeviceIdentValue<string> TransformSoftwareRevision ( )
         {
-            return TransformSingleValue<string>( "Revision", Revision );
+            return TransformSingleValue<string>( CipInfo . PropertyNameRevision, Revision );
         }
 
         protected override DeviceIdentValue<string> TransformHardwareRevision ( )
         {
-            return TransformSingleValue<string>( "Revision", Revision );
+            return TransformSingleValue<string>( CipInfo . PropertyNameRevision, Revision );
         }
 
         /// <summary>
@@ -171,7 +172,7 @@ namespace Fdt . Dtm . Cip
         /// </summary>
         protected override DeviceIdentValue<string> TransformProtocolIdentificationProfile ( )
         {
-            return new DeviceIdentValue<string> ( "Protocol Identification Profile", "CIP Identity Object" ); 
+            return new DeviceIdentValue<string> ( CipInfo . PropertyNameProtocolIdentificationProfile, CipInfo . IdentityObjectProfile ); 
         }
 
         /// <summary>
@@ -182,9 +183,9 @@ namespace Fdt . Dtm . Cip
         {
             var properties = new FdtList< DeviceIdentValue< string > > ( );
 
-            properties . Add ( TransformSingleValue<ushort?>( "Product Code", ProductCode ) );
+            properties . Add ( TransformSingleValue<ushort?>( CipInfo . PropertyNameProductCode, ProductCode ) );
 
-            properties . Add ( TransformSingleValue<string>( "Product Name", ProductName ) );
+            properties . Add ( TransformSingleValue<string>( CipInfo . PropertyNameProductName, ProductName ) );
 
             if ( ModbusIdentInfo != null )
                 ModbusIdentInfo . TransformProtocolSpecificProperties ( properties );

@@ -1,3 +1,4 @@
+using Fdt.Cip;
 using System.Runtime.Serialization;
 
 namespace Fdt.Dtm.Cip
@@ -81,29 +82,29 @@ namespace Fdt.Dtm.Cip
         public void TransformProtocolSpecificProperties(FdtList<DeviceIdentValue<string>> list)
         {
             list.Add(TransformSingleValue<string>(
-                "Modbus Vendor Name",
+                CipInfo.PropertyNameModbusVendorName,
                 VendorName));
             list.Add(TransformSingleValue<string>(
-                "Modbus Product Code",
+                CipInfo.PropertyNameModbusProductCode,
                 ProductCode));
             list.Add(TransformSingleValue<string>(
-                "Modbus Major Minor Revision",
+                CipInfo.PropertyNameModbusMajorMinorRevision,
                 MajorMinorRevision));
             if (VendorUrl != null)
                 list.Add(TransformSingleValue<string>(
-                    "Modbus Vendor Url",
+                    CipInfo.PropertyNameModbusVendorUrl,
                     VendorUrl));
             if (ProductName != null)
                 list.Add(TransformSingleValue<string>(
-                    "Modbus Product Name",
+                    CipInfo.PropertyNameModbusProductName,
                     ProductName));
             if (ModelName != null)
                 list.Add(TransformSingleValue<string>(
-                    "Modbus Model Name",
+                    CipInfo.PropertyNameModbusModelName,
                     ModelName));
             if (UserAppName != null)
                 list.Add(TransformSingleValue<string>(
-                    "Modbus User Application Name",
+                    CipInfo.PropertyNameModbusUserAppName,
                     UserAppName));
         }
 

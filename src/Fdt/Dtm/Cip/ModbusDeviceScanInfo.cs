@@ -1,3 +1,4 @@
+using Fdt.Cip;
 using Fdt.Dtm.Cip;
 using System.Runtime.Serialization;
 
@@ -62,13 +63,13 @@ namespace Fdt.Dtm.Cip
             // Entries are appended to the caller's list, which is never cleared. Calling this
             // twice on the same list adds all seven entries a second time. The order is fixed, and
             // optional values are added even when they are null.
-            list.Add(new DeviceScanValue("Modbus Vendor Name", VendorName));
-            list.Add(new DeviceScanValue("Modbus Product Code", ProductCode));
-            list.Add(new DeviceScanValue("Modbus Major Minor Revision", MajorMinorRevision));
-            list.Add(new DeviceScanValue("Modbus Vendor Url", VendorUrl));
-            list.Add(new DeviceScanValue("Modbus Product Name", ProductName));
-            list.Add(new DeviceScanValue("Modbus Model Name", ModelName));
-            list.Add(new DeviceScanValue("Modbus User Application Name", UserAppName));
+            list.Add(new DeviceScanValue(CipInfo.PropertyNameModbusVendorName, VendorName));
+            list.Add(new DeviceScanValue(CipInfo.PropertyNameModbusProductCode, ProductCode));
+            list.Add(new DeviceScanValue(CipInfo.PropertyNameModbusMajorMinorRevision, MajorMinorRevision));
+            list.Add(new DeviceScanValue(CipInfo.PropertyNameModbusVendorUrl, VendorUrl));
+            list.Add(new DeviceScanValue(CipInfo.PropertyNameModbusProductName, ProductName));
+            list.Add(new DeviceScanValue(CipInfo.PropertyNameModbusModelName, ModelName));
+            list.Add(new DeviceScanValue(CipInfo.PropertyNameModbusUserAppName, UserAppName));
         }
 
         /// <summary>See <see cref="FdtDatatype.Verify"/> for detailed description.</summary>
